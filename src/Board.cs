@@ -141,8 +141,8 @@ namespace さめがめの解答
                     }
                 }
 
-                Backup();
                 CountNo();
+                Backup();
             }
         }
 
@@ -396,8 +396,8 @@ namespace さめがめの解答
                     value[xi, yi] = rand.Next(kind) + 1;
                 }
             }
-            Backup();
             CountNo();
+            Backup();
         }
     }
 }

@@ -227,10 +227,8 @@ namespace さめがめの解答
                 {
                     if (answer.mark[ax, ay])    // 現在の操作で隣接したピース
                     {
-                        // The highlight frame has no +1 border offset, unlike the pieces, so it
-                        // sits one pixel up and left of the piece it marks.
-                        int dax = (ax - 1) * width;
-                        int day = (ay - 1) * height;
+                        int dax = (ax - 1) * width + 1;
+                        int day = (ay - 1) * height + 1;
 
                         g.DrawRectangle(tPen, new Rectangle(dax, day, width, height));
                     }
