@@ -65,7 +65,11 @@ namespace さめがめの解答
                 bool same = false;
                 foreach (int j in distinct)
                 {
-                    if (Distance(i, j) == 0) { same = true; break; }
+                    if (Distance(point, i, point, j) == 0)
+                    {
+                        same = true;
+                        break;
+                    }
                 }
                 if (!same) distinct.Add(i);
             }
@@ -133,7 +137,7 @@ namespace さめがめの解答
             }
 
             double total = 0;
-            for (int i = 0; i < capacity; i++) total += DistanceToMean(i, group[i]);
+            for (int i = 0; i < capacity; i++) total += Distance(point, i, mean, group[i]);
             return total;
         }
 
@@ -144,7 +148,7 @@ namespace さめがめの解答
             double min = double.MaxValue;
             for (int k = 0; k < kind; k++)
             {
-                double dist = DistanceToMean(i, k);
+                double dist = Distance(point, i, mean, k);
                 if (dist < min)
                 {
                     min = dist;
@@ -154,25 +158,13 @@ namespace さめがめの解答
             return g;
         }
 
-        // 点iと中心kの距離の二乗
-        private double DistanceToMean(int i, int k)
+        // 点の集まりaのi番目と集まりbのj番目の距離の二乗
+        private double Distance(double[,] a, int i, double[,] b, int j)
         {
             double total = 0;
             for (int d = 0; d < dim; d++)
             {
-                double diff = point[i, d] - mean[k, d];
-                total += diff * diff;
-            }
-            return total;
-        }
-
-        // 点iと点jの距離の二乗
-        private double Distance(int i, int j)
-        {
-            double total = 0;
-            for (int d = 0; d < dim; d++)
-            {
-                double diff = point[i, d] - point[j, d];
+                double diff = a[i, d] - b[j, d];
                 total += diff * diff;
             }
             return total;
