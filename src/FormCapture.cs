@@ -37,6 +37,10 @@ namespace さめがめの解答
 				{
 					components.Dispose();
 				}
+				if(bmpScreen != null)
+				{
+					bmpScreen.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}

@@ -182,7 +182,9 @@ namespace さめがめの解答
         {
             int w = pictureBoxBoard.Width;
             int h = pictureBoxBoard.Height;
+            Image oldImage = this.pictureBoxBoard.Image;   // 前の盤面イメージは差し替えた後で解放する
             this.pictureBoxBoard.Image = new Bitmap(w, h);
+            if (oldImage != null) oldImage.Dispose();
             Graphics g = Graphics.FromImage(this.pictureBoxBoard.Image);
 
             // Every piece is drawn with the size of bitmap 1, so GetPieceImage must have run
