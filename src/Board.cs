@@ -68,7 +68,7 @@ namespace さめがめの解答
         /// <returns>マスの個数</returns>
         public int GetNo()
         {
-            return no[0];
+            return no[Board.KIND_NULL];
         }
 
         /// <summary>
@@ -92,10 +92,10 @@ namespace さめがめの解答
             {
                 // Columns are kept packed to the bottom and the left. An empty bottom cell
                 // therefore means this column and every column to its right are empty.
-                if (value[xi, height] == 0) return;
+                if (value[xi, height] == Board.KIND_NULL) return;
                 for (int yi = height; yi >= 1; yi--)
                 {
-                    if (value[xi, yi] == 0) break;
+                    if (value[xi, yi] == Board.KIND_NULL) break;
                     posList.Add(xi, yi);
                 }
             }
@@ -367,17 +367,17 @@ namespace さめがめの解答
             for (int xi = 1; xi <= width; xi++)
             {
                 // Counting stops at the first empty column, which follows from the left packing.
-                if (value[xi, height] == 0) break;
+                if (value[xi, height] == Board.KIND_NULL) break;
                 for (int yi = height; yi >= 1; yi--)
                 {
-                    if (value[xi, yi] == 0) break;
+                    if (value[xi, yi] == Board.KIND_NULL) break;
                     no[value[xi, yi]]++; // ここでのnoは番号を数えるのではなく、種類ごとのマスの個数を勘定する
                 }
             }
 
             // The total is rebuilt as the sum of the colour counts.
-            no[0] = 0;
-            for (int i = 1; i <= kind; i++) no[0] += no[i];
+            no[Board.KIND_NULL] = 0;
+            for (int i = 1; i <= kind; i++) no[Board.KIND_NULL] += no[i];
         }
 
         /// <summary>

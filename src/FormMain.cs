@@ -207,7 +207,7 @@ namespace さめがめの解答
                     dy = (y - 1) * height + 1;
 
                     kind = board[x, y];
-                    if (kind != 0)
+                    if (kind != Board.KIND_NULL)
                     {
                         g.DrawImage(pieceBitmap[kind], dx, dy, r, GraphicsUnit.Pixel);
                     }
@@ -293,7 +293,7 @@ namespace さめがめの解答
                     for (int x = 1; x <= boardX; ++x)
                     {
                         int code = board[x, y];     // パズルの番号
-                        if (0 != code)
+                        if (Board.KIND_NULL != code)
                         {
                             if (!done[code])        // まだ描いてなかった
                             {
