@@ -50,9 +50,9 @@ namespace さめがめの解答
         private void Init()
         {
             // オプションの読み込み
-            string tmpFile = execPath + @"\option.xml";
+            string optionFile = execPath + @"\option.xml";
             option = new Option();
-            option.Load(tmpFile);
+            option.Load(optionFile);
 
             // 排他制御用フラグ初期化
             inSearching = false;
@@ -125,15 +125,15 @@ namespace さめがめの解答
             this.pictureBoxBoard.Image = new Bitmap(width, height);
 
             // 盤面描画用のバッファをクリア
-            Graphics gText = Graphics.FromImage(this.pictureBoxBoard.Image);
+            Graphics g = Graphics.FromImage(this.pictureBoxBoard.Image);
             // The board image starts as a flat background, so nothing shows until a board is
             // captured.
-            gText.FillRectangle(new SolidBrush(pictureBoxBoard.BackColor), new Rectangle(0, 0, width, height));
+            g.FillRectangle(new SolidBrush(pictureBoxBoard.BackColor), new Rectangle(0, 0, width, height));
 
             // 盤面描画
             pictureBoxBoard.Refresh();
 
-            gText.Dispose();
+            g.Dispose();
 
             // 表示中のターンは0
             ShowTurnNo(0);
@@ -161,8 +161,8 @@ namespace さめがめの解答
             formOption.Dispose();
 
             // 変更後の option を保存する
-            string tmpFile = execPath + @"\option.xml";
-            option.Save(tmpFile);
+            string optionFile = execPath + @"\option.xml";
+            option.Save(optionFile);
 
             // 必要に応じて初期化
             if (needInit)
@@ -601,10 +601,10 @@ namespace さめがめの解答
         private bool BmpToRGB(string bmpFile, string rgbFile)
         {
             int width = option.board.XSize;
-            int heigth = option.board.YSize;
+            int height = option.board.YSize;
 
             // 盤面の全ピース数
-            int capacity = width * heigth;
+            int capacity = width * height;
 
             // RGB値を記録する配列
             int[] r = new int[capacity];
@@ -616,9 +616,9 @@ namespace さめがめの解答
             {
                 // Cell size in pixels as a double, so the centres do not drift across wide boards.
                 double dw = (double)bmp.Width / width;
-                double dh = (double)bmp.Height / heigth;
+                double dh = (double)bmp.Height / height;
                 int pos = 0;
-                for (int y = 0; y < heigth; ++y)
+                for (int y = 0; y < height; ++y)
                 {
                     // Cell centre, truncated. Example: dh 23.1 at y 2 gives 46.2+11.55 = 57.75, so
                     // row 57.
@@ -723,9 +723,9 @@ namespace さめがめの解答
                     for (int x = 0; x < option.board.XSize; ++x)
                     {
                         // 0を空白にしたいのでClusterクラスから戻ったら+1
-                        int tmp = 1 + cluster.GetGroup(no);
+                        int code = 1 + cluster.GetGroup(no);
                         // Each row ends with a trailing space and one line per board row.
-                        line += tmp + " ";
+                        line += code + " ";
 
                         ++no;
                     }
