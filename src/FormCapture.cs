@@ -138,7 +138,6 @@ namespace さめがめの解答
 			// never captures anything and the window stays open.
 			if ( ptLast.X != -1)
 			{
-				Point	ptCurrent = new Point(e.X,e.Y);
 				// A reversible frame is erased by drawing it again at the same place, so this
 				// removes the last frame from the screen. bmpScreen was captured earlier and never
 				// holds the frame.

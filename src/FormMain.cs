@@ -469,7 +469,7 @@ namespace さめがめの解答
             searchDelegate = new SearchDelegate(Search);    // 探索用デリゲート生成
             // BeginInvoke returns at once and Search runs on a pool thread. Its UI updates go
             // through the Invoke wrappers.
-            IAsyncResult iar = searchDelegate.BeginInvoke(null, null);
+            searchDelegate.BeginInvoke(null, null);
         }
 
         // ＞ボタンを押したとき(手順表示を1つ進める)
